@@ -115,8 +115,9 @@ namespace BrameZo.Tools
             foreach(string drive in drives)
             {
                 DirectoryInfo dirInfo = new DirectoryInfo(drive);
-                // Keeps the two-character drive label, e.g. "C:\" shows as "C:".
-                path = drive.Substring(0,2);
+                // Keeps the two-character drive label, e.g. "C:\" shows as "C:"; a shorter root
+                // such as "/" shows whole.
+                path = drive.Substring(0,Math.Min(2,drive.Length));
                 tNode = Nodes.Add(path);
                 tNode.Tag = dirInfo;
                 tNode.ImageIndex = tNode.SelectedImageIndex = GetIconForResource(dirInfo);
