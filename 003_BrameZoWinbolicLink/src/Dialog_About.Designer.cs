@@ -3,10 +3,6 @@ namespace BrameZo.WinbolicLink
 	public partial class Dialog_About
 	{
 		#region Windows Form Designer generated code
-		/// <summary>
-		/// Required method for Designer support - do not modify
-		/// the contents of this method with the code editor.
-		/// </summary>
 		private void InitializeComponent()
 		{
 			this.lbl_BrameZo = new System.Windows.Forms.Label();

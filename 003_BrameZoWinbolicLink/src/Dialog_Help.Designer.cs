@@ -3,10 +3,6 @@ namespace BrameZo.WinbolicLink
 	public partial class Dialog_Help
 	{
 		#region Windows Form Designer generated code
-		/// <summary>
-		/// Required method for Designer support - do not modify
-		/// the contents of this method with the code editor.
-		/// </summary>
 		private void InitializeComponent()
 		{
 			this.lbl_Title = new System.Windows.Forms.Label();
@@ -63,7 +59,6 @@ namespace BrameZo.WinbolicLink
 			// 
 			// splitter_Main
 			// 
-			this.splitter_Main.Location = new System.Drawing.Point(160, 0);
 			this.splitter_Main.Name = "splitter_Main";
 			this.splitter_Main.Size = new System.Drawing.Size(3, 272);
 			this.splitter_Main.TabIndex = 1;
@@ -72,11 +67,9 @@ namespace BrameZo.WinbolicLink
 			// rtb_Content
 			// 
 			this.rtb_Content.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.rtb_Content.Location = new System.Drawing.Point(163, 0);
 			this.rtb_Content.Name = "rtb_Content";
 			this.rtb_Content.Size = new System.Drawing.Size(341, 272);
 			this.rtb_Content.TabIndex = 2;
-			this.rtb_Content.Text = "";
 			// 
 			// btn_Save
 			// 

@@ -3,10 +3,6 @@ namespace BrameZo.WinbolicLink
 	public partial class WinbolicLink
 	{
 		#region Windows Form Designer generated code
-		/// <summary>
-		/// Required method for Designer support - do not modify
-		/// the contents of this method with the code editor.
-		/// </summary>
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
@@ -103,7 +99,6 @@ namespace BrameZo.WinbolicLink
 			this.tb_CreateLink.ReadOnly = true;
 			this.tb_CreateLink.Size = new System.Drawing.Size(284, 20);
 			this.tb_CreateLink.TabIndex = 1;
-			this.tb_CreateLink.Text = "";
 			// 
 			// btn_CreateLink_NewFolder
 			// 
@@ -141,7 +136,6 @@ namespace BrameZo.WinbolicLink
 			// 
 			// splt_Main
 			// 
-			this.splt_Main.Location = new System.Drawing.Point(300, 0);
 			this.splt_Main.Name = "splt_Main";
 			this.splt_Main.Size = new System.Drawing.Size(3, 316);
 			this.splt_Main.TabIndex = 1;
@@ -155,7 +149,6 @@ namespace BrameZo.WinbolicLink
 				this.btn_LinkTo_NewFolder,
 				this.btn_LinkTo_Reload});
 			this.gb_LinkTo.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.gb_LinkTo.Location = new System.Drawing.Point(303, 0);
 			this.gb_LinkTo.Name = "gb_LinkTo";
 			this.gb_LinkTo.Size = new System.Drawing.Size(313, 316);
 			this.gb_LinkTo.TabIndex = 2;
@@ -190,7 +183,6 @@ namespace BrameZo.WinbolicLink
 			this.tb_LinkTo.ReadOnly = true;
 			this.tb_LinkTo.Size = new System.Drawing.Size(297, 20);
 			this.tb_LinkTo.TabIndex = 1;
-			this.tb_LinkTo.Text = "";
 			// 
 			// btn_LinkTo_NewFolder
 			// 
@@ -230,7 +222,6 @@ namespace BrameZo.WinbolicLink
 			this.tb_LinkName.Name = "tb_LinkName";
 			this.tb_LinkName.Size = new System.Drawing.Size(224, 20);
 			this.tb_LinkName.TabIndex = 2;
-			this.tb_LinkName.Text = "";
 			// 
 			// btn_Create_Junction
 			// 
@@ -316,7 +307,6 @@ namespace BrameZo.WinbolicLink
 			// statusBar
 			// 
 			this.statusBar.AutoSize = System.Windows.Forms.StatusBarPanelAutoSize.Spring;
-			this.statusBar.Width = 616;
 			// 
 			// WinbolicLink
 			// 
