@@ -36,5 +36,19 @@ namespace BrameZo.Tests
                 Assert.Contains(node.Nodes.Cast<TreeNode>(), n => n.Text == ".hidden");
             }
         }
+
+        [Fact]
+        public void Initialize_DriveIconsFromTheShellOrTheDriveType()
+        {
+            using (DirectoryTreeView tree = new DirectoryTreeView())
+            {
+                tree.Initialize();
+                // The shell's icon is appended after the eleven of the image list.
+                Assert.Equal(DirectoryTreeView.ICON_F_BLUE + 1, tree.Nodes[2].ImageIndex);
+                tree.ShowSystemIcons = false;
+                tree.Initialize();
+                Assert.Equal(DirectoryTreeView.ICON_FIXED, tree.Nodes[2].ImageIndex);
+            }
+        }
     }
 }
