@@ -166,9 +166,10 @@ namespace BrameZo.Tools
                     return;
                 }
                 // The placeholder must go before PopulateNode, or it would stay beside the real
-                // subfolders.
+                // subfolders. The children are then filled one level ahead for their arrows.
                 node.Nodes.Clear();
-                PopulateNode(node);                    
+                PopulateNode(node, true);                    
+                PopulateNodes(node.Nodes);
             }
             else
             {
@@ -259,19 +260,19 @@ namespace BrameZo.Tools
         /// <summary>
         /// Wype³ania tylko wybrane wêz³y TreeView
         /// </summary>
-        private bool PopulateNode(TreeNode node)
+        private bool PopulateNode(TreeNode node, bool expanding = false)
         {
             // Nie generuj pod ogromne wêz³y
             if(node.ImageIndex == ICON_F_RED || node.ImageIndex == ICON_F_GREEN || node.ImageIndex == ICON_F_BLUE)
                 return true;
 
             // Ga³¹zie dysków stacji A: i B:
-            if(((DirectoryInfo) node.Tag).FullName == @"A:\" || ((DirectoryInfo) node.Tag).FullName == @"B:\") 
+            if(!expanding && (((DirectoryInfo) node.Tag).FullName == @"A:\" || ((DirectoryInfo) node.Tag).FullName == @"B:\")) 
             {
                 // Nazwa wêz³a
                 TreeNode tNode = node.Nodes.Add("");
                 // A null Tag marks the placeholder; Handler_BeforeExpand relies on this. Floppy
-                // drives are not read up front to avoid slow access.
+                // drives are not read up front to avoid slow access, only when expanded.
                 tNode.Tag = null;
                 return false;
             }

@@ -51,6 +51,7 @@ namespace BrameZo.WinbolicLink
 
 			this.helpData = new DataSet();
 			helpData.ReadXml(helpStream);
+			helpStream.Close();
 
 			// Each row of the "helpItem" table becomes one list entry. The row sits in Tag, so
 			// showing and saving work on the same DataRow.

@@ -167,9 +167,9 @@ namespace BrameZo.WinbolicLink
 			Dialog_GetString getString = new Dialog_GetString();
 			getString.Label = "New Name:";
 			getString.Title = "Create Folder";
-			if (DialogResult.OK != getString.ShowDialog(this)) return;
+			if (DialogResult.OK != getString.ShowDialog(this)) { getString.Dispose(); return; }
 			// A cancelled dialog or an empty name creates nothing.
-			if (getString.NewText.Length < 1) return;
+			if (getString.NewText.Length < 1) { getString.Dispose(); return; }
 
 			DirectoryInfo di_Parent = (DirectoryInfo)parentNode.Tag;
 
@@ -199,6 +199,7 @@ namespace BrameZo.WinbolicLink
 					MessageBox.Show(e.Message, "Unable to create new folder", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
+			getString.Dispose();
 			// The selected node is refreshed after success and failure alike, then expanded to
 			// show its children.
 			treeView.RepopulateNode(treeView.SelectedNode);
