@@ -210,13 +210,13 @@ namespace BrameZo.Tools
                     switch(driver_type)
                     {
                         case 0x02: // DRIVE_REMOVABLE
-                            return 2;
+                            return ICON_REMOVABLE;
                         case 0x03: // DRIVE_FIXED
-                            return 3;
+                            return ICON_FIXED;
                         case 0x04: // DRIVE_REMOTE
-                            return 4;
+                            return ICON_NETWORK;
                         case 0x05: // DRIVE_CDROM
-                            return 5;
+                            return ICON_CDROM;
                     }
                 }
             }
@@ -315,7 +315,7 @@ namespace BrameZo.Tools
                 if((junction_target = Junction.GetJunctionTarget(dirInfo.FullName)) != null)
                 {
                     tNode.Text = tNode.Text + " --> " + junction_target;
-                    tNode.ImageIndex = tNode.SelectedImageIndex = ICON_F_RED; 
+                    tNode.ImageIndex = tNode.SelectedImageIndex = ICON_JUNCTION;
                 }
                 else if ((junction_target = ShellFolderLink.IsShellFolderLink(dirInfo)) != null)
                 {

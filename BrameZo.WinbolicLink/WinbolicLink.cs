@@ -108,10 +108,10 @@ namespace BrameZo.WinbolicLink
 		private void dtv_CreateLink_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
 		{
 			this.tb_CreateLink.Text = ((DirectoryInfo)e.Node.Tag).FullName;
-			// Image indexes 8 and 10 are the ones btn_DeleteLink_Click removes as a junction or a
-			// shell folder link. Only those nodes enable Delete, and no new folder is made inside
-			// them.
-			if ((e.Node.ImageIndex == 8) || (e.Node.ImageIndex == 10))
+			// ICON_JUNCTION and ICON_SHELLLINK are the images btn_DeleteLink_Click removes as a
+			// junction or a shell folder link. Only those nodes enable Delete, and no new folder
+			// is made inside them.
+			if ((e.Node.ImageIndex == DirectoryTreeView.ICON_JUNCTION) || (e.Node.ImageIndex == DirectoryTreeView.ICON_SHELLLINK))
 			{
 				btn_CreateLink_NewFolder.Enabled = false;
 				btn_DeleteLink.Enabled = true;
@@ -129,7 +129,7 @@ namespace BrameZo.WinbolicLink
 			this.tb_LinkTo.Text = ((DirectoryInfo)e.Node.Tag).FullName;
 			// The same indexes block making a folder inside a link in the target tree. TabStop
 			// follows Enabled so tabbing skips the disabled button.
-			if ((e.Node.ImageIndex == 8) || (e.Node.ImageIndex == 10))
+			if ((e.Node.ImageIndex == DirectoryTreeView.ICON_JUNCTION) || (e.Node.ImageIndex == DirectoryTreeView.ICON_SHELLLINK))
 			{
 				btn_LinkTo_NewFolder.Enabled = btn_LinkTo_NewFolder.TabStop = false;
 			}
@@ -262,7 +262,7 @@ namespace BrameZo.WinbolicLink
 			TreeNode selectedNode = dtv_CreateLink.SelectedNode;
 			if (selectedNode == null) return;
 
-			if (selectedNode.ImageIndex == 8)
+			if (selectedNode.ImageIndex == DirectoryTreeView.ICON_JUNCTION)
 			{
 				DirectoryInfo junctionInfo = (DirectoryInfo)selectedNode.Tag;
 				// On failure the last Win32 error is read for the message. It must be read before
@@ -278,7 +278,7 @@ namespace BrameZo.WinbolicLink
 					MessageBox.Show("Failed to unlink junction \"" + junctionInfo.Name + "\".\nReason: " + Kernel32IO.GetStringForError(Marshal.GetLastWin32Error()) + "(" + Marshal.GetLastWin32Error() + ")");
 				}
 			}
-			else if (selectedNode.ImageIndex == 10)
+			else if (selectedNode.ImageIndex == DirectoryTreeView.ICON_SHELLLINK)
 			{
 				DirectoryInfo junctionInfo = (DirectoryInfo)selectedNode.Tag;
 				if (ShellFolderLink.DeleteShellFolderLink(junctionInfo))	
