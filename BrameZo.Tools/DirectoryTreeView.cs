@@ -153,7 +153,7 @@ namespace BrameZo.Tools
             // is retried here instead of expanding a dummy.
             if(node.Nodes.Count == 1 && node.Nodes[0].Tag == null)
             {
-                // Generuj tylko nieprzetworzone dotychczas ga³¹zie
+                // Generuj tylko nieprzetworzone dotychczas gałązie
                 try
                 {
                     ((DirectoryInfo) node.Tag).GetDirectories();
@@ -173,24 +173,24 @@ namespace BrameZo.Tools
             }
             else
             {
-                // Zmieñ ikonê folderu
+                // Zmień ikonę folderu
                 if(node.ImageIndex == ICON_F_CLOSED)
                     node.ImageIndex = ICON_F_OPEN;
                 
                 // Keeps the selected icon in step so a selected node does not switch image.
                 node.SelectedImageIndex = node.ImageIndex;                    
 
-                // Generuj wszystkie podfoldery dla wêz³a TreeView
+                // Generuj wszystkie podfoldery dla węzła TreeView
                 PopulateNodes(node.Nodes);
             }
         }        
 
         /// <summary>
-        /// Zwraca inex ikony skojarzonej z ci¹giem znaków
+        /// Zwraca inex ikony skojarzonej z ciągiem znaków
         /// </summary>
         private int GetIconForResource(DirectoryInfo dirInfo)
         {   
-            // Rozwi¹zywanie skojarzeñ dla g³ównego folderu dysków
+            // Rozwiązywanie skojarzeń dla głównego folderu dysków
             if(dirInfo.Name == dirInfo.Root.ToString())
             {
                 // Ikony systemowe
@@ -202,7 +202,7 @@ namespace BrameZo.Tools
                     // The just-added image is the last one, so its index is Count - 1.
                     return ImageList.Images.Count-1;                        
                 }
-                else  // Domyœlne ikony
+                else  // Domyślne ikony
                 {  
                     // The low four bits of the drive type are kept; types not matched below fall
                     // through to the closed folder icon.
@@ -247,7 +247,7 @@ namespace BrameZo.Tools
 
         private void PopulateNodes(TreeNodeCollection nodes)
         {
-            // Iterator ga³êzi      
+            // Iterator gałęzi      
             foreach(TreeNode node in nodes)
             {   
                 // Only empty nodes are filled, so already loaded branches are not listed twice;
@@ -258,18 +258,18 @@ namespace BrameZo.Tools
         }
 
         /// <summary>
-        /// Wype³ania tylko wybrane wêz³y TreeView
+        /// Wypełania tylko wybrane węzły TreeView
         /// </summary>
         private bool PopulateNode(TreeNode node, bool expanding = false)
         {
-            // Nie generuj pod ogromne wêz³y
+            // Nie generuj pod ogromne węzły
             if(node.ImageIndex == ICON_F_RED || node.ImageIndex == ICON_F_GREEN || node.ImageIndex == ICON_F_BLUE)
                 return true;
 
-            // Ga³¹zie dysków stacji A: i B:
+            // Gałązie dysków stacji A: i B:
             if(!expanding && (((DirectoryInfo) node.Tag).FullName == @"A:\" || ((DirectoryInfo) node.Tag).FullName == @"B:\")) 
             {
-                // Nazwa wêz³a
+                // Nazwa węzła
                 TreeNode tNode = node.Nodes.Add("");
                 // A null Tag marks the placeholder; Handler_BeforeExpand relies on this. Floppy
                 // drives are not read up front to avoid slow access, only when expanded.
@@ -281,7 +281,7 @@ namespace BrameZo.Tools
             
             try
             {
-                // Odczytaj podfoldery dla danego wêz³a
+                // Odczytaj podfoldery dla danego węzła
                 dirInfoArr = ((DirectoryInfo) node.Tag).GetDirectories();
             }
             catch(Exception)
@@ -296,7 +296,7 @@ namespace BrameZo.Tools
             // Iterator
             foreach(DirectoryInfo dirInfo in dirInfoArr)
             {
-                // Ustawianie atrybutów wyœwietlania foderów systemowych i ukrytych
+                // Ustawianie atrybutów wyświetlania foderów systemowych i ukrytych
                 if((!show_SystemFolders && !((dirInfo.Attributes & FileAttributes.System) == 0))
                     ||
                    (!show_HiddenFolders && !((dirInfo.Attributes & FileAttributes.Hidden) == 0)))
