@@ -282,7 +282,7 @@ namespace BrameZo.WinbolicLink
 			this.btn_Quit.TabIndex = 8;
 			this.btn_Quit.Text = "Quit";
 			this.tt_General.SetToolTip(this.btn_Quit, "Close the program");
-			this.btn_Quit.Click += new System.EventHandler(this.b_Quit_Click);
+			this.btn_Quit.Click += new System.EventHandler(this.btn_Quit_Click);
 			// 
 			// lbl_Warning
 			// 

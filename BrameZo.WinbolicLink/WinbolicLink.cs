@@ -82,7 +82,7 @@ namespace BrameZo.WinbolicLink
 			dtv_LinkTo.Initialize();
 		}
 
-		private void b_Quit_Click(object sender, System.EventArgs e)
+		private void btn_Quit_Click(object sender, System.EventArgs e)
 		{
 			this.Close();
 		}
