@@ -96,7 +96,7 @@ namespace BrameZo.Tools
         public void Initialize()
         {
             Nodes.Clear();
-            string path;
+            string label;
 
             TreeNode tNode, tNodeDesktop;
 
@@ -117,8 +117,8 @@ namespace BrameZo.Tools
                 DirectoryInfo dirInfo = new DirectoryInfo(drive);
                 // Keeps the two-character drive label, e.g. "C:\" shows as "C:"; a shorter root
                 // such as "/" shows whole.
-                path = drive.Substring(0,Math.Min(2,drive.Length));
-                tNode = Nodes.Add(path);
+                label = drive.Substring(0,Math.Min(2,drive.Length));
+                tNode = Nodes.Add(label);
                 tNode.Tag = dirInfo;
                 tNode.ImageIndex = tNode.SelectedImageIndex = GetIconForResource(dirInfo);
             }
@@ -198,7 +198,7 @@ namespace BrameZo.Tools
                 {
                     // Each call appends a new image and never removes one, so the list grows on
                     // every Initialize for each drive.
-                    ImageList.Images.Add(Shell32.GetIcon(((FileSystemInfo)dirInfo).FullName,true));
+                    ImageList.Images.Add(Shell32.GetIcon(dirInfo.FullName,true));
                     // The just-added image is the last one, so its index is Count - 1.
                     return ImageList.Images.Count-1;                        
                 }
@@ -206,8 +206,8 @@ namespace BrameZo.Tools
                 {  
                     // The low four bits of the drive type are kept; types not matched below fall
                     // through to the closed folder icon.
-                    int driver_type = (int) (Kernel32IO.GetDriveType(dirInfo.Root.ToString()) & 0x0fL);
-                    switch(driver_type)
+                    int drive_type = (int) (Kernel32IO.GetDriveType(dirInfo.Root.ToString()) & 0x0fL);
+                    switch(drive_type)
                     {
                         case 0x02: // DRIVE_REMOVABLE
                             return ICON_REMOVABLE;
@@ -308,18 +308,18 @@ namespace BrameZo.Tools
                 
                 TreeNode tNode = node.Nodes.Add(dirInfo.Name);                
                 tNode.Tag = dirInfo;
-                string junction_target;
+                string link_target;
 
                 // Junctions are checked before shell folder links, so a folder that is both shows
                 // as a junction.
-                if((junction_target = Junction.GetJunctionTarget(dirInfo.FullName)) != null)
+                if((link_target = Junction.GetJunctionTarget(dirInfo.FullName)) != null)
                 {
-                    tNode.Text = tNode.Text + " --> " + junction_target;
+                    tNode.Text = tNode.Text + " --> " + link_target;
                     tNode.ImageIndex = tNode.SelectedImageIndex = ICON_JUNCTION;
                 }
-                else if ((junction_target = ShellFolderLink.IsShellFolderLink(dirInfo)) != null)
+                else if ((link_target = ShellFolderLink.IsShellFolderLink(dirInfo)) != null)
                 {
-                    tNode.Text = tNode.Text + " --> " + junction_target;
+                    tNode.Text = tNode.Text + " --> " + link_target;
                     tNode.ImageIndex = tNode.SelectedImageIndex = ICON_SHELLLINK;
                 }
                 else

@@ -87,7 +87,7 @@ namespace BrameZo.WinbolicLink
 			this.btn_Close.Name = "btn_Close";
 			this.btn_Close.TabIndex = 4;
 			this.btn_Close.Text = "Close";
-			this.btn_Close.Click += new System.EventHandler(this.btn_OK_Click);
+			this.btn_Close.Click += new System.EventHandler(this.btn_Close_Click);
 			// 
 			// Dialog_Help
 			// 

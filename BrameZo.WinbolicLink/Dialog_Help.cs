@@ -39,10 +39,9 @@ namespace BrameZo.WinbolicLink
 			btn_Save.Enabled = btn_Save.Visible = false;
 
 			// Load data
-			Assembly currAssembly = Assembly.GetExecutingAssembly();
 			// The resource name is the default namespace plus the file name. If either changes,
 			// the stream is null and the dialog opens with an empty topic list.
-			Stream helpStream = currAssembly.GetManifestResourceStream("BrameZo.WinbolicLink.help.dataset.xml");
+			Stream helpStream = Assembly.GetExecutingAssembly().GetManifestResourceStream("BrameZo.WinbolicLink.help.dataset.xml");
 			if (helpStream == null)
 			{
 				MessageBox.Show("Could not find help data. No help is available.");
@@ -78,7 +77,7 @@ namespace BrameZo.WinbolicLink
 			base.Dispose( disposing );
 		}
 
-		private void btn_OK_Click(object sender, System.EventArgs e)
+		private void btn_Close_Click(object sender, System.EventArgs e)
 		{
 			this.Close();
 		}

@@ -183,9 +183,8 @@ namespace BrameZo.WinbolicLink
 			{
 				try
 				{
-					TreeNode subFolderNode;
 					DirectoryInfo subDir = di_Parent.CreateSubdirectory(getString.NewText);
-					subFolderNode = parentNode.Nodes.Add(getString.NewText);
+					TreeNode subFolderNode = parentNode.Nodes.Add(getString.NewText);
 					subFolderNode.Tag = subDir;
 				}
 				catch (DirectoryNotFoundException)
@@ -245,13 +244,13 @@ namespace BrameZo.WinbolicLink
 			DirectoryInfo di_Created = createLinkFunction(di_Dest, linkName, di_Target);
 			if (di_Created != null)
 			{
-				TreeNode sibling = dtv_CreateLink.SelectedNode.Nodes.Add(linkName);
-				sibling.Tag = di_Created;
+				TreeNode linkNode = dtv_CreateLink.SelectedNode.Nodes.Add(linkName);
+				linkNode.Tag = di_Created;
 				statusBar.Text = "Created Link: " + linkName + " --> " + di_Target.FullName;
 				dtv_CreateLink.RepopulateNode(dtv_CreateLink.SelectedNode);
 				dtv_CreateLink.SelectedNode.Expand();
 				
-				return sibling;
+				return linkNode;
 			}
 
 			return null;
@@ -280,8 +279,8 @@ namespace BrameZo.WinbolicLink
 			}
 			else if (selectedNode.ImageIndex == DirectoryTreeView.ICON_SHELLLINK)
 			{
-				DirectoryInfo junctionInfo = (DirectoryInfo)selectedNode.Tag;
-				if (ShellFolderLink.DeleteShellFolderLink(junctionInfo))	
+				DirectoryInfo linkInfo = (DirectoryInfo)selectedNode.Tag;
+				if (ShellFolderLink.DeleteShellFolderLink(linkInfo))	
 				{
 					TreeNode parentNode = selectedNode.Parent;
 					dtv_CreateLink.RepopulateNode(parentNode);
@@ -289,7 +288,7 @@ namespace BrameZo.WinbolicLink
 				}
 				else
 				{
-					MessageBox.Show("Failed to remove shell folder link \"" + junctionInfo.Name + "\".");
+					MessageBox.Show("Failed to remove shell folder link \"" + linkInfo.Name + "\".");
 				}
 			}
 
